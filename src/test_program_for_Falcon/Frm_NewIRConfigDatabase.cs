@@ -4,10 +4,7 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using test_program_for_Falcon;
-using test_program_for_Falcon.app.uiCompileTime;
-using test_program_for_Falcon.Common;
 using test_program_for_Falcon.Service;
-using test_program_for_Falcon.app.unKnown;
 using Knx.Sdk.Demos.DcaApp.View;
 
 namespace test_program_for_Falcon

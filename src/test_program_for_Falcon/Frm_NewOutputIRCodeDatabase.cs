@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using test_program_for_Falcon.Common;
-using test_program_for_Falcon.app.uiCompileTime;
 using test_program_for_Falcon.Service;
 
 namespace test_program_for_Falcon

@@ -1,4 +1,5 @@
 using Knx.Ets.Common.Types;
+using Enumerations = Knx.Ets.Common.Types.Enumerations;
 
 namespace test_program_for_Falcon.ETS_IR
 {

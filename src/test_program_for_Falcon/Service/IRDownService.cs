@@ -1,6 +1,7 @@
 using FalconDemo.DevRes;
 using Knx.Sdk.Demos.DcaApp;
 using Knx.Sdk.Demos.DcaApp.View;
+using knxbus = Knx.Sdk.Demos.DcaApp.knxbus;
 using System;
 using System.Threading;
 
