@@ -69,7 +69,7 @@ namespace test_program_for_Falcon
 
         private void UpdateState()
         {
-            Statelabel.Text = ResourceCulture.GetString(string.IsNullOrEmpty(commandtable_IR.compressperiod) ? "lbl_code_not_learned" : "lbl_code_learned");
+            Statelabel.Text = string.IsNullOrEmpty(commandtable_IR.compressperiod) ? ResourceCulture.GetString("lbl_code_not_learned") : ResourceCulture.GetString("lbl_code_learned");
         }
 
         /// <summary>
@@ -179,7 +179,7 @@ namespace test_program_for_Falcon
                 LogWrite.Add_log_unusual("Frm_LearnIR 测试异常" + ex.Message + ex.ToString());
                 sent = false;
             }
-            MessageBoxClass.Show(ResourceCulture.GetString(sent ? "message_test_successful" : "message_test_failed"));
+            MessageBoxClass.Show(sent ? ResourceCulture.GetString("message_test_successful") : ResourceCulture.GetString("message_test_failed"));
         }
 
         private void Okbutton_Click(object sender, EventArgs e)
