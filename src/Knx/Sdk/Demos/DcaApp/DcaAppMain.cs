@@ -260,6 +260,7 @@ namespace Knx.Sdk.Demos.DcaApp
 
             }
             _devices = devices;
+            SetNowDevice(devices.FirstOrDefault());
             // Logs the count and an "address name" pair for each selected device.
             _logger.Info(string.Format("DCA DEMO current selection (count {0}): {1}", devices.Count(), string.Join(", ", devices.Select(d => string.Format("{0} {1}", d.IndividualAddressString, d.Name)))));
 

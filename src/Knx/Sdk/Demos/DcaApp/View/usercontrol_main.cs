@@ -369,6 +369,7 @@ namespace Knx.Sdk.Demos.DcaApp.View
 
 
                 Frm_LearnIR.commandtable_IR.ID = commandtable_IR.ID;
+                Frm_LearnIR.commandtable_IR.EEID = commandtable_IR.EEID;
                 Frm_LearnIR.commandtable_IR.pulsecount = commandtable_IR.pulsecount;
                 Frm_LearnIR.commandtable_IR.frequencystm = commandtable_IR.frequencystm;
                 Frm_LearnIR.commandtable_IR.frequency = commandtable_IR.frequency;
