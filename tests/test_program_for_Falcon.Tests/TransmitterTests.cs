@@ -8,7 +8,10 @@ using Knx.Ets.Sdk.Project;
 using Knx.Sdk.Demos.DcaApp;
 using Knx.Sdk.Demos.DcaApp.knxbus;
 using Knx.Sdk.Demos.DcaApp.View;
+using test_program_for_Falcon.ETS_IR;
 using test_program_for_Falcon.Model;
+using test_program_for_Falcon.Server;
+using test_program_for_Falcon.Service;
 using Xunit;
 
 namespace test_program_for_Falcon.Tests
@@ -74,6 +77,21 @@ namespace test_program_for_Falcon.Tests
             Assert.Equal(4, code.CommpressAvaildLen);
             Assert.Equal("7,8,9", code.compressperiod);
             Assert.Equal("11,12,13,14", code.compressdata);
+        }
+    
+        [Fact]
+        public void Download_ChecksTheDeviceInfoElement_AndSendsCrcsOfTheFrames()
+        {
+            // The transmitter's device-info element, as the host writes it.
+            KnxBus.WriteProperty(Address, 4, 0x42, 1, 1, new byte[] { 0x00, 0x5F });
+            PropReqData request = new IRDownService().GetReadIrDeviceInfoPropReqData(new IndividualAddress(Address));
+            byte[] info = DaliConnect.Property_Read(request);
+            Assert.Equal(Config.DeviceInfo_Decribe1, info[0] << 8 | info[1]);
+
+            Assert.Throws<InvalidOperationException>(() => DaliConnect.Property_Read(new IRDownService().GetReadIrDeviceInfoPropReqData(new IndividualAddress("1.1.99"))));
+
+            Assert.Equal(0x4B37, CRCHelp.CRCCalc(System.Text.Encoding.ASCII.GetBytes("123456789")));
+            Assert.Equal(0xFFFF, CRCHelp.CRCCalc(new byte[0]));
         }
     }
 }
