@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
-using System.Windows.Forms;
 using test_program_for_Falcon.Model;
 using test_program_for_Falcon.Service;
 using Xunit;
@@ -10,16 +8,6 @@ namespace test_program_for_Falcon.Tests
 {
     public class ProjectFileTests
     {
-        private static void SetText(Type form, object instance, string field, string text)
-        {
-            ((TextBox)form.GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(instance)).Text = text;
-        }
-
-        private static void ClickOk(Type form, object instance)
-        {
-            form.GetMethod("Okbutton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(instance, new object[] { null, EventArgs.Empty });
-        }
-
         [Fact]
         public void NewProjectFile_IsWrittenWithEmptyListsAndReadsBack()
         {
@@ -58,8 +46,8 @@ namespace test_program_for_Falcon.Tests
             source.Save();
 
             var dialog = new FrmInmportIRCode2();
-            SetText(typeof(Frm_LoadIRDatabase), dialog, "txtPath", path);
-            ClickOk(typeof(Frm_LoadIRDatabase), dialog);
+            TestFiles.SetText(typeof(Frm_LoadIRDatabase), dialog, "txtPath", path);
+            TestFiles.Click(typeof(Frm_LoadIRDatabase), dialog, "Okbutton_Click");
 
             Assert.True(dialog.LoadFlag);
             var imported = dialog.InIRProjectConfigHelper;
@@ -85,9 +73,9 @@ namespace test_program_for_Falcon.Tests
         {
             string folder = TestFiles.NewFolder();
             var dialog = new Frm_NewOutputIRCodeDatabase();
-            SetText(typeof(Frm_NewOutputIRCodeDatabase), dialog, "DatabaseName_textBox", " Living ");
-            SetText(typeof(Frm_NewOutputIRCodeDatabase), dialog, "txtPath", folder);
-            ClickOk(typeof(Frm_NewOutputIRCodeDatabase), dialog);
+            TestFiles.SetText(typeof(Frm_NewOutputIRCodeDatabase), dialog, "DatabaseName_textBox", " Living ");
+            TestFiles.SetText(typeof(Frm_NewOutputIRCodeDatabase), dialog, "txtPath", folder);
+            TestFiles.Click(typeof(Frm_NewOutputIRCodeDatabase), dialog, "Okbutton_Click");
 
             Assert.True(dialog.DatabaseCreating);
             Assert.Empty(dialog.OutIRProjectConfigHelper.CommandtableList);

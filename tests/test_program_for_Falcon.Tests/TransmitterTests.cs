@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using System.Windows.Forms;
 using FalconDemo.DevRes;
 using Knx.Ets.Sdk;
 using Knx.Ets.Sdk.Project;
@@ -68,8 +67,8 @@ namespace test_program_for_Falcon.Tests
             KnxBus.WriteProperty(Address, 0, 0xd0, 24, 23, frame);
 
             var form = new Frm_LearnIR();
-            ((TextBox)typeof(Frm_LearnIR).GetField("NumbertextBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text = "180";
-            typeof(Frm_LearnIR).GetMethod("Learnbutton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            TestFiles.SetText(typeof(Frm_LearnIR), form, "NumbertextBox", "180");
+            TestFiles.Click(typeof(Frm_LearnIR), form, "Learnbutton_Click");
 
             Commandtable code = form.commandtable_IR;
             Assert.Equal(56, code.frequency);
