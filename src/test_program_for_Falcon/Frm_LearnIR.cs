@@ -104,17 +104,17 @@ namespace test_program_for_Falcon
 
         /// <summary>
         /// The frame the download writes: byte 0 frequency, byte 1 bit 1 set for a compressed
-        /// length over 256, byte 2 AvaildCount, byte 3 the length's low byte, then the periods,
-        /// then the compressed data.
+        /// length of 256 or more, byte 2 AvaildCount, byte 3 the length's low byte, then the
+        /// periods, then the compressed data.
         /// </summary>
         private static byte[] BuildFrame(Commandtable code)
         {
             byte[] frame = new byte[Config.IR_Frame_Len];
             int length = code.CommpressAvaildLen;
             frame[0] = Convert.ToByte(code.frequency);
-            frame[1] = Convert.ToByte(length > 256 ? 1 << 1 : 0);
+            frame[1] = Convert.ToByte(length >= 256 ? 1 << 1 : 0);
             frame[2] = Convert.ToByte(code.AvaildCount);
-            frame[3] = (byte)(length > 256 ? length - 256 : length);
+            frame[3] = (byte)(length >= 256 ? length - 256 : length);
             int i = 4;
             foreach (string value in code.compressperiod.Split(',').Concat(code.compressdata.Split(',')))
             {

@@ -37,7 +37,7 @@ namespace test_program_for_Falcon.Tests
         }
 
         [Fact]
-        public void RunInsideEts_AnOperationClearsTheDevicesCommentsButForExportSetup()
+        public void RunInsideEts_AnOperationOnTheDevicesKeepsTheirComments()
         {
             var addIn = new DcaAppMain();
             var device = new Device { Comment = "kept" };
@@ -46,7 +46,7 @@ namespace test_program_for_Falcon.Tests
             Assert.Equal("kept", device.Comment);
 
             addIn.OnDeviceAffectingOperationIsStarting(DcaLifeCycleEventReasons.Download, new[] { device });
-            Assert.Equal(string.Empty, device.Comment);
+            Assert.Equal("kept", device.Comment);
         }
     }
 }

@@ -236,13 +236,14 @@ namespace Knx.Sdk.Demos.DcaApp
 
         #region unremarkable
         /// <summary>
-        /// Assigns an empty Comment to every given device, overwriting any existing comment.
+        /// Writes every given device's Comment back unchanged, so the host checks write access
+        /// without losing the user's comment.
         /// </summary>
         private void EnforceWriteAccess(IEnumerable<Device> devices)
         {
             foreach (var device in devices)
             {
-                device.Comment = string.Empty;
+                device.Comment = device.Comment;
             }
         }
         #endregion
@@ -330,8 +331,8 @@ namespace Knx.Sdk.Demos.DcaApp
 
         public void OnDeviceAffectingOperationIsStarting(DcaLifeCycleEventReasons reason, IEnumerable<Device> affectedDevices)
         {
-            // For every reason except ExportSetup, the affected devices get their Comment cleared
-            // before the operation starts.
+            // For every reason except ExportSetup, write access to the affected devices is
+            // enforced before the operation starts.
             if (reason != DcaLifeCycleEventReasons.ExportSetup)
                 EnforceWriteAccess(affectedDevices);
         }

@@ -90,6 +90,7 @@ namespace Knx.Sdk.Demos.DcaApp.View
             System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(path_base + "\\" + "Resources\\a0.png");
             System.IO.MemoryStream ms = new System.IO.MemoryStream();
             bitmap.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+            bitmap.Dispose();
             System.Windows.Media.ImageSourceConverter imageSourceConverter = new System.Windows.Media.ImageSourceConverter();
             image_NewIRDataBase.Source = (System.Windows.Media.ImageSource)imageSourceConverter.ConvertFrom(ms);
 
@@ -97,6 +98,7 @@ namespace Knx.Sdk.Demos.DcaApp.View
             System.Drawing.Bitmap OpenFile_bitmap = new System.Drawing.Bitmap(path_base + "\\" + "Resources\\OpenFile.png");
             System.IO.MemoryStream OpenFile_ms = new System.IO.MemoryStream();
             OpenFile_bitmap.Save(OpenFile_ms, System.Drawing.Imaging.ImageFormat.Png);
+            OpenFile_bitmap.Dispose();
             System.Windows.Media.ImageSourceConverter OpenFile_imageSourceConverter = new System.Windows.Media.ImageSourceConverter();
             image_OpenIRDataBase.Source = (System.Windows.Media.ImageSource)OpenFile_imageSourceConverter.ConvertFrom(OpenFile_ms);
 
@@ -104,6 +106,7 @@ namespace Knx.Sdk.Demos.DcaApp.View
             System.Drawing.Bitmap OpenCommunity_bitmap = new System.Drawing.Bitmap(path_base + "\\" + "Resources\\9.png");
             System.IO.MemoryStream OpenCommunity_ms = new System.IO.MemoryStream();
             OpenCommunity_bitmap.Save(OpenCommunity_ms, System.Drawing.Imaging.ImageFormat.Png);
+            OpenCommunity_bitmap.Dispose();
             System.Windows.Media.ImageSourceConverter OpenCommunity_imageSourceConverter = new System.Windows.Media.ImageSourceConverter();
             image_OpenKnxCommnunity.Source = (System.Windows.Media.ImageSource)OpenCommunity_imageSourceConverter.ConvertFrom(OpenCommunity_ms);
 
@@ -522,11 +525,11 @@ namespace Knx.Sdk.Demos.DcaApp.View
             {
                 Frm_NewOutputIRCodeDatabase Frm_NewOutputIRCodeDatabase = new Frm_NewOutputIRCodeDatabase();
                 Frm_NewOutputIRCodeDatabase.ShowDialog();
-                setOprationStatusText(ResourceCulture.GetString("lbl_Import_IR_code"));
                 if (!Frm_NewOutputIRCodeDatabase.DatabaseCreating)
                 {
                     return;
                 }
+                setOprationStatusText(ResourceCulture.GetString("msg_Export_IR"));
                 Frm_ImportExportProgress imIrProStep = new Frm_ImportExportProgress(EECurrentNode.Tag, Frm_NewOutputIRCodeDatabase.OutIRProjectConfigHelper);
                 imIrProStep.Text = ResourceCulture.GetString("msg_Export_IR");
                 imIrProStep.ShowDialog();
@@ -587,7 +590,7 @@ namespace Knx.Sdk.Demos.DcaApp.View
                             //Eecode列表正常刷新
                             RefreshIREETree();
                             RefreshApplianceslist(CurrentEEName, "");
-                            List<Commandtable> EEcommandtableList = new List<Commandtable>();
+                            List<Commandtable> EEcommandtableList = new test_program_for_Falcon.BLL.Commandtable().GetList(IRProjectConfigHelper);
                             bingdDgvIRCodeList(EEcommandtableList);
                         }
                     }
@@ -1415,6 +1418,7 @@ namespace Knx.Sdk.Demos.DcaApp.View
                 IrProgressBar.Minimum = 0;
                 IrProgressBar.Value = 0;
                 IrProgressBar.Maximum = 100;
+                btn_DownIRCode.IsEnabled = false;
 
 
 
@@ -1464,8 +1468,8 @@ namespace Knx.Sdk.Demos.DcaApp.View
 
                                 int CommpressAvaildLen = Convert.ToInt32(item.CommpressAvaildLen);//压缩有效长度
                                 byte ByteInfo = 0x00;//存放压缩有效长度的高位
-                                //当长度大于256的时候，byte1 的bit1置1
-                                if (CommpressAvaildLen > 256)
+                                //当长度不小于256的时候，byte1 的bit1置1
+                                if (CommpressAvaildLen >= 256)
                                 {
                                     data1[i++] = Convert.ToByte((ByteInfo) | (1 << 1));
                                     data1[i++] = Convert.ToByte(item.AvaildCount);
@@ -1474,7 +1478,7 @@ namespace Knx.Sdk.Demos.DcaApp.View
                                 }
                                 else
                                 {
-                                    data1[i++] = ByteInfo;  // 长度不大于256；
+                                    data1[i++] = ByteInfo;  // 长度小于256；
                                     data1[i++] = Convert.ToByte(item.AvaildCount);
                                     data1[i++] = (byte)CommpressAvaildLen;
                                 }
@@ -1670,6 +1674,10 @@ namespace Knx.Sdk.Demos.DcaApp.View
                     {
                         LogWrite.Add_log_unusual(ex.Message + ex.ToString());
                         show_down_ir_fail();
+                    }
+                    finally
+                    {
+                        this.Dispatcher.Invoke(new Action(() => { btn_DownIRCode.IsEnabled = true; }));
                     }
                 });//end task
             }
