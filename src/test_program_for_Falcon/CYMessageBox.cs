@@ -14,6 +14,9 @@ namespace test_program_for_Falcon
         [DllImport("Shell32.dll")]
         public static extern int ExtractIconEx(string libName, int iconIndex, nint[] largeIcon, nint[] smallIcon, int nIcons);
 
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(nint handle);
+
         /// <summary>
         /// Each list is guarded by its own lock object, and neither lock is held while the other is
         /// taken.
@@ -34,7 +37,7 @@ namespace test_program_for_Falcon
         /// <summary>
         /// 内置按钮后返回的枚举
         /// </summary>
-        private static DialogResult CYReturnButton = DialogResult.Cancel;
+        private DialogResult CYReturnButton = DialogResult.Cancel;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -140,7 +143,7 @@ namespace test_program_for_Falcon
             {
                 case CYIcon.Error:
                     // Error and Warning pass a different beep type from every other icon.
-                    MessageBeep(30);
+                    MessageBeep(0x00000010);
                     sysIcon = SystemIcons.Error;
                     break;
                 case CYIcon.Explorer:
@@ -199,7 +202,7 @@ namespace test_program_for_Falcon
                     sysIcon = Icon.FromHandle(shell32Icon[0]);
                     break;
                 case CYIcon.Warning:
-                    MessageBeep(30);
+                    MessageBeep(0x00000030);
                     sysIcon = SystemIcons.Warning;
                     break;
                 case CYIcon.None:
@@ -216,6 +219,8 @@ namespace test_program_for_Falcon
                 // scaled to 38 x 38 to fit the 50-pixel icon column.
                 picIcon.Image = new Bitmap(sysIcon.ToBitmap(), 38, 38);
             }
+            if (shell32Icon[0] != 0) DestroyIcon(shell32Icon[0]);
+            if (shell32IconSmall[0] != 0) DestroyIcon(shell32IconSmall[0]);
 
             //按钮排列的容器
             FlowLayoutPanel flpButtons = new FlowLayoutPanel();
@@ -257,10 +262,9 @@ namespace test_program_for_Falcon
             // The form and each of its buttons carry the same key in Tag. The click handlers and
             // Search_CYMessageBox match a form to its buttons by comparing these keys.
             newMessageBox.Tag = RandKey;
-            // The shared result is reset to Cancel for each new dialog. It is reset here so that a
-            // dialog closed without a button click reports Cancel rather than the previous
-            // dialog's choice.
-            CYReturnButton = DialogResult.Cancel;
+            // Each dialog's own result starts as Cancel, so a dialog closed without a button click
+            // reports Cancel rather than another dialog's choice.
+            newMessageBox.CYReturnButton = DialogResult.Cancel;
             return newMessageBox;
         }
 
@@ -301,10 +305,10 @@ namespace test_program_for_Falcon
                 }
                 newMessageBox.TopMost = true;
                 newMessageBox.ShowDialog();
-                // ShowDialog blocks until the form closes. The result is then read from the single
-                // static field that the button handlers write, so all open dialogs share one
-                // result slot.
-                return CYReturnButton;
+                // ShowDialog blocks until the form closes. The result is then read from the field
+                // that the button handlers write on this dialog.
+                newMessageBox.Dispose();
+                return newMessageBox.CYReturnButton;
             }
             catch (Exception ex)
             {
@@ -344,7 +348,8 @@ namespace test_program_for_Falcon
                 }
                 newMessageBox.TopMost = true;
                 newMessageBox.ShowDialog();
-                return CYReturnButton;
+                newMessageBox.Dispose();
+                return newMessageBox.CYReturnButton;
             }
             catch (Exception ex)
             {
@@ -385,7 +390,8 @@ namespace test_program_for_Falcon
                 }
                 newMessageBox.TopMost = true;
                 newMessageBox.ShowDialog();
-                return CYReturnButton;
+                newMessageBox.Dispose();
+                return newMessageBox.CYReturnButton;
             }
             catch (Exception ex)
             {
@@ -420,7 +426,8 @@ namespace test_program_for_Falcon
                 }
                 newMessageBox.TopMost = true;
                 newMessageBox.ShowDialog();
-                return CYReturnButton;
+                newMessageBox.Dispose();
+                return newMessageBox.CYReturnButton;
             }
             catch (Exception ex)
             {
@@ -457,7 +464,8 @@ namespace test_program_for_Falcon
                 }
                 newMessageBox.TopMost = true;
                 newMessageBox.ShowDialog();
-                return CYReturnButton;
+                newMessageBox.Dispose();
+                return newMessageBox.CYReturnButton;
             }
             catch (Exception ex)
             {
@@ -494,7 +502,8 @@ namespace test_program_for_Falcon
 
                 newMessageBox.TopMost = true;
                 newMessageBox.ShowDialog();
-                return CYReturnButton;
+                newMessageBox.Dispose();
+                return newMessageBox.CYReturnButton;
             }
             catch (Exception ex)
             {
@@ -549,21 +558,26 @@ namespace test_program_for_Falcon
             // The loop always breaks after its first pass, so at most one dialog is closed per new
             // dialog. The list is kept in insertion order, so that entry is the oldest dialog
             // still registered.
-            if (Random_key_list.Count >= 5)
+            int[] array;
+            lock (Random_key_list_lock)
             {
-                int[] array = Random_key_list.ToArray();
+                array = Random_key_list.ToArray();
+            }
+            if (array.Length >= 5)
+            {
                 for (int i = 0; i < array.Length; i++)
                 {
                     int key = array[i];
                     CYMessageBox Message = Search_CYMessageBox(key);
                     if (Message != null)
                     {
+                        // Both list entries are removed before Close, so the key can be reused
+                        // and the form is never found by this method again. A dialog already
+                        // closed from its title bar has been disposed by its Show call.
+                        remove_Random_key_element(key);
+                        remove_CYMessageBox_element(key);
                         if (!Message.IsDisposed)
                         {
-                            // Both list entries are removed before Close, so the key can be reused
-                            // and the form is never found by this method again.
-                            remove_Random_key_element(key);
-                            remove_CYMessageBox_element(key);
                             Message.Close();
                         }
                     }
@@ -615,12 +629,12 @@ namespace test_program_for_Falcon
         /// </summary>
         private static void btnOK_Click(object sender, EventArgs e)
         {
-            CYReturnButton = DialogResult.OK;
             Button button = sender as Button;
             if (button == null) return;
             CYMessageBox Message = Search_CYMessageBox(Convert.ToInt32(button.Tag));
             if (Message != null)
             {
+                Message.CYReturnButton = DialogResult.OK;
                 remove_Random_key_element(Convert.ToInt32(button.Tag));
                 remove_CYMessageBox_element(Convert.ToInt32(button.Tag));
                 Message.Close();
@@ -631,12 +645,12 @@ namespace test_program_for_Falcon
         /// </summary>
         private static void btnAbort_Click(object sender, EventArgs e)
         {
-            CYReturnButton = DialogResult.Abort;
             Button button = sender as Button;
             if (button == null) return;
             CYMessageBox Message = Search_CYMessageBox(Convert.ToInt32(button.Tag));
             if (Message != null)
             {
+                Message.CYReturnButton = DialogResult.Abort;
                 remove_Random_key_element(Convert.ToInt32(button.Tag));
                 remove_CYMessageBox_element(Convert.ToInt32(button.Tag));
                 Message.Dispose();
@@ -644,12 +658,12 @@ namespace test_program_for_Falcon
         }
         private static void btnRetry_Click(object sender, EventArgs e)
         {
-            CYReturnButton = DialogResult.Retry;
             Button button = sender as Button;
             if (button == null) return;
             CYMessageBox Message = Search_CYMessageBox(Convert.ToInt32(button.Tag));
             if (Message != null)
             {
+                Message.CYReturnButton = DialogResult.Retry;
                 remove_Random_key_element(Convert.ToInt32(button.Tag));
                 remove_CYMessageBox_element(Convert.ToInt32(button.Tag));
                 Message.Dispose();
@@ -657,12 +671,12 @@ namespace test_program_for_Falcon
         }
         private static void btnIgnore_Click(object sender, EventArgs e)
         {
-            CYReturnButton = DialogResult.Ignore;
             Button button = sender as Button;
             if (button == null) return;
             CYMessageBox Message = Search_CYMessageBox(Convert.ToInt32(button.Tag));
             if (Message != null)
             {
+                Message.CYReturnButton = DialogResult.Ignore;
                 remove_Random_key_element(Convert.ToInt32(button.Tag));
                 remove_CYMessageBox_element(Convert.ToInt32(button.Tag));
                 Message.Dispose();
@@ -670,12 +684,12 @@ namespace test_program_for_Falcon
         }
         private static void btnCancel_Click(object sender, EventArgs e)
         {
-            CYReturnButton = DialogResult.Cancel;
             Button button = sender as Button;
             if (button == null) return;
             CYMessageBox Message = Search_CYMessageBox(Convert.ToInt32(button.Tag));
             if (Message != null)
             {
+                Message.CYReturnButton = DialogResult.Cancel;
                 remove_Random_key_element(Convert.ToInt32(button.Tag));
                 remove_CYMessageBox_element(Convert.ToInt32(button.Tag));
                 Message.Dispose();
@@ -683,12 +697,12 @@ namespace test_program_for_Falcon
         }
         private static void btnYes_Click(object sender, EventArgs e)
         {
-            CYReturnButton = DialogResult.Yes;
             Button button = sender as Button;
             if (button == null) return;
             CYMessageBox Message = Search_CYMessageBox(Convert.ToInt32(button.Tag));
             if (Message != null)
             {
+                Message.CYReturnButton = DialogResult.Yes;
                 remove_Random_key_element(Convert.ToInt32(button.Tag));
                 remove_CYMessageBox_element(Convert.ToInt32(button.Tag));
                 Message.Close();
@@ -696,12 +710,12 @@ namespace test_program_for_Falcon
         }
         private static void btnNo_Click(object sender, EventArgs e)
         {
-            CYReturnButton = DialogResult.No;
             Button button = sender as Button;
             if (button == null) return;
             CYMessageBox Message = Search_CYMessageBox(Convert.ToInt32(button.Tag));
             if (Message != null)
             {
+                Message.CYReturnButton = DialogResult.No;
                 remove_Random_key_element(Convert.ToInt32(button.Tag));
                 remove_CYMessageBox_element(Convert.ToInt32(button.Tag));
                 Message.Dispose();

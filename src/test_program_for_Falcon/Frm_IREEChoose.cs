@@ -255,6 +255,7 @@ namespace test_program_for_Falcon
             else {
                 this.EENametextBox.ReadOnly = false;
                 this.AlwayscheckBox.Enabled = false;
+                this.AlwayscheckBox.Checked = false;
             }
         }
 

@@ -224,6 +224,7 @@ namespace test_program_for_Falcon
             {
                 this.eeFunctiontextBox.ReadOnly = false;
                 this.AlwayscheckBox.Enabled = false;
+                this.AlwayscheckBox.Checked = false;
             }
         }
 

@@ -598,10 +598,11 @@ namespace test_program_for_Falcon
                 }
 
                 // Saving happens only after every appliance has been handled, and only on this
-                // path. The early returns and the catch block set IsOPOK without saving.
+                // path. The early returns and the catch block set IsOPOK without saving. IsOPOK is
+                // set after the save, so the timer does not close the form while it runs.
                 SetStatusText(ResourceCulture.GetString("lbl_ready"));
-                IsOPOK = true;
                 fileHelper.Save();
+                IsOPOK = true;
             }
             catch (Exception ex)
             {
@@ -684,10 +685,10 @@ namespace test_program_for_Falcon
                     }
                 }
 
-                IsOPOK = true;
-                // The output file is saved after IsOPOK is set, so the timer may already be
-                // closing the form while the save runs.
+                // The output file is saved before IsOPOK is set, so the timer does not close the
+                // form while the save runs.
                 _OutIRProjectConfigHelper.Save();
+                IsOPOK = true;
             }
             catch
                 (Exception ex)

@@ -111,12 +111,12 @@ namespace test_program_for_Falcon
                     return;
                 }
 
-                // The file is created and the shared helper replaced before the path is stored in
-                // Confige. If creation throws, Confige still points at the previous file while the
-                // helper may already be replaced.
+                // The file is created before the shared helper is replaced and the path stored in
+                // Confige. If creation throws, both still name the previous file.
                 FullPath = Path + "\\" + databaseName + ".IRPrj";
-                UserControl_Main.IRProjectConfigHelper = new IRProjectConfigHelper(FullPath);
-                UserControl_Main.IRProjectConfigHelper.CreateFileIRConfig();
+                IRProjectConfigHelper newHelper = new IRProjectConfigHelper(FullPath);
+                newHelper.CreateFileIRConfig();
+                UserControl_Main.IRProjectConfigHelper = newHelper;
                 Confige.IRConfigFullPath = FullPath;
                 setok = true;
 

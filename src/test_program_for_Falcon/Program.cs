@@ -32,10 +32,10 @@ namespace test_program_for_Falcon
             }
             catch (Exception _Ex)
             {
-                // Any startup or UI exception ends the process with exit code 0, writing only its
+                // Any startup or UI exception ends the process with exit code 1, writing only its
                 // message to the console.
                 Console.WriteLine(_Ex.Message);
-                Environment.Exit(0);
+                Environment.Exit(1);
             }
         }
     }

@@ -30,7 +30,7 @@ namespace test_program_for_Falcon
         {
             this.dataGridView1 = new System.Windows.Forms.DataGridView();
             this.btn_OK = new System.Windows.Forms.Button();
-            this.Column_Select = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Column_Select = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.Column_IRShemeID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column_IRID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column_IRDevName = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -111,7 +111,7 @@ namespace test_program_for_Falcon
         #endregion
 
         private System.Windows.Forms.DataGridView dataGridView1;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Column_Select;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn Column_Select;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column_IRShemeID;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column_IRID;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column_IRDevName;

@@ -1,4 +1,7 @@
+using System;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using test_program_for_Falcon.Model;
 using test_program_for_Falcon.Service;
 using Xunit;
@@ -85,6 +88,40 @@ namespace test_program_for_Falcon.Tests
 
             codes.Delete(codes.GetList(project).Single(), project);
             Assert.Empty(project.CommandtableList);
+
+            appliances.Delete(appliances.GetItemByName("Fan", project), project);
+            Assert.Empty(project.ElectronicEquipmenttableList);
+        }
+
+        [Fact]
+        public void DeleteConfirmation_EachDialogAnswersWithItsOwnChoice()
+        {
+            // While one confirmation is open a second one is answered Yes; the first is then
+            // closed from its title bar and must answer Cancel.
+            MethodInfo yes = typeof(CYMessageBox).GetMethod("btnYes_Click", BindingFlags.NonPublic | BindingFlags.Static);
+            DialogResult second = DialogResult.None;
+            var openSecond = new Timer { Interval = 50 };
+            var answerSecond = new Timer { Interval = 50 };
+            openSecond.Tick += (sender, e) =>
+            {
+                openSecond.Stop();
+                Form first = Application.OpenForms.OfType<CYMessageBox>().Single();
+                answerSecond.Start();
+                second = CYMessageBox.Show("second", "", CYMessageBox.CYButtons.YesNo, CYMessageBox.CYIcon.None);
+                first.Close();
+            };
+            answerSecond.Tick += (sender, e) =>
+            {
+                answerSecond.Stop();
+                Form shown = Application.OpenForms.OfType<CYMessageBox>().Last();
+                yes.Invoke(null, new object[] { new Button { Tag = shown.Tag }, EventArgs.Empty });
+            };
+            openSecond.Start();
+
+            DialogResult first = CYMessageBox.Show("first", "", CYMessageBox.CYButtons.YesNo, CYMessageBox.CYIcon.None);
+
+            Assert.Equal(DialogResult.Yes, second);
+            Assert.Equal(DialogResult.Cancel, first);
         }
 
         [Fact]

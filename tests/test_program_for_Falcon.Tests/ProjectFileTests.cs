@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using test_program_for_Falcon.Model;
 using test_program_for_Falcon.Service;
 using Xunit;
@@ -66,6 +68,13 @@ namespace test_program_for_Falcon.Tests
             }
             Assert.Equal(1, new BLL.Commandtable().GetCountByElectronicEquipmentAndFunction("TV", "On", project));
             Assert.Equal(0, new BLL.Commandtable().GetCountByElectronicEquipmentAndFunction("Fan", "On", project));
+
+            // On a name clash, "always" goes with automatic renaming only: unticking that unticks it.
+            var choose = new Frm_IREEChoose("Import", "TV");
+            CheckBox Box(string name) => (CheckBox)typeof(Frm_IREEChoose).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(choose);
+            Box("AlwayscheckBox").Checked = true;
+            Box("AutomaticRenamecheckBox").Checked = false;
+            Assert.False(Box("AlwayscheckBox").Checked);
         }
 
         [Fact]

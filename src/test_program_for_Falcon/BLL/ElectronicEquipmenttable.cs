@@ -176,9 +176,9 @@ namespace test_program_for_Falcon.BLL
         /// <returns></returns>   
         public void Delete(Model.ElectronicEquipmenttable obj123, IRProjectConfigHelper iRProjectConfigHelper)
         {
-           // Lookup is by name, not ID. The object passed to Remove is the clone returned by
-           // GetItemByName.
-           Model.ElectronicEquipmenttable modifyEEModel= GetItemByName(obj123.ElectronicEquipment, iRProjectConfigHelper);
+           // Lookup is by name, not ID, of the stored record itself, so a clone from the Get
+           // methods can be passed in.
+           Model.ElectronicEquipmenttable modifyEEModel= iRProjectConfigHelper.ElectronicEquipmenttableList.Where(d => d.ElectronicEquipment.Equals(obj123.ElectronicEquipment)).FirstOrDefault();
             if (modifyEEModel != null)
             {
                 iRProjectConfigHelper.ElectronicEquipmenttableList.Remove(modifyEEModel);

@@ -19,7 +19,7 @@ namespace test_program_for_Falcon.ets
                 InitializeComponent();
                 //初始化语言
                 string Lang = new BLL.Language().ReadLanguage();
-                if (Confige.LastLanguageConfigImformation == "CH")
+                if (Lang == "CH")
                 {
                     Confige.Language_flag=true;
                 }
@@ -62,7 +62,7 @@ namespace test_program_for_Falcon.ets
                 string strContent = ResourceCulture.GetString("msg_wright_confige_fail");
                 CYMessageBox.Show(strContent, ResourceCulture.GetString("lbl_Message"), CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
 
-                System.Environment.Exit(0);
+                System.Environment.Exit(1);
                 
             }
             #endregion

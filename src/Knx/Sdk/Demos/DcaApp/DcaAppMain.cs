@@ -275,9 +275,8 @@ namespace Knx.Sdk.Demos.DcaApp
 
                 test_program_for_Falcon.BLL.Language lbll = new test_program_for_Falcon.BLL.Language();
                 string analyseLanguage = lbll.ReadLanguage();//返回CH或EN
-                // Language_flag comes from the previously stored language. The stored value is
-                // replaced with the one just read only afterwards.
-                if (Confige.LastLanguageConfigImformation == "CH")
+                // Language_flag follows the language just read, which then replaces the stored one.
+                if (analyseLanguage == "CH")
                 {
                     Confige.Language_flag = true;
                 }
