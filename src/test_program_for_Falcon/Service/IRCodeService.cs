@@ -18,7 +18,7 @@ namespace test_program_for_Falcon.Service
                 // Accepts whole numbers 1 to 300 inclusive. Non-numeric or overflowing text fails
                 // conversion and returns false; null converts to 0, so it fails too.
                 int num = Convert.ToInt32(strNum);
-                if (num > 300 || num < 1)
+                if (num > ETS_IR.Config.IR_MaxCount || num < 1)
                 {
                     throw new Exception("编号输入不合法");
                 }

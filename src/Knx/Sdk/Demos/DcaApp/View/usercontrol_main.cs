@@ -1392,7 +1392,7 @@ namespace Knx.Sdk.Demos.DcaApp.View
                 //判断能否下载红外,如果红外码的编号为0或大于300，则不下
                 List<Commandtable> allCommandtableList = new test_program_for_Falcon.BLL.Commandtable().GetList(IRProjectConfigHelper);
                 //1，判断电器列表中Number列是否存在0或300以上的数字
-                IEnumerable<Commandtable> findCommandtableList = allCommandtableList.Where(d => d.Number == 0 || d.Number > 300);
+                IEnumerable<Commandtable> findCommandtableList = allCommandtableList.Where(d => d.Number == 0 || d.Number > test_program_for_Falcon.ETS_IR.Config.IR_MaxCount);
                 if (findCommandtableList.Count() > 0)
                 {
                     String msg = ResourceCulture.GetString("message_ir_error5");
@@ -1401,7 +1401,7 @@ namespace Knx.Sdk.Demos.DcaApp.View
                 }
                 // Codes are sent in ascending Number; the task below re-reads the list from the
                 // project for the actual send.
-                IOrderedEnumerable<Commandtable> commandtableListResult = allCommandtableList.Where(d => d.Number > 0 && d.Number <= 300).OrderBy(d => d.Number);
+                IOrderedEnumerable<Commandtable> commandtableListResult = allCommandtableList.Where(d => d.Number > 0 && d.Number <= test_program_for_Falcon.ETS_IR.Config.IR_MaxCount).OrderBy(d => d.Number);
                 if (commandtableListResult.Count() <= 0)
                 {
                     String msg = ResourceCulture.GetString("msg_not_ircode_to_down");
@@ -1431,13 +1431,13 @@ namespace Knx.Sdk.Demos.DcaApp.View
                     {
                         // One 184-byte row per code number (row = Number - 1); rows for unused
                         // numbers stay zero and still get a CRC.
-                        byte[,] irdata = new byte[300, 184];//记录CRC校验数据
+                        byte[,] irdata = new byte[test_program_for_Falcon.ETS_IR.Config.IR_MaxCount, test_program_for_Falcon.ETS_IR.Config.IR_Frame_Len];//记录CRC校验数据
                         this.Dispatcher.Invoke(new Action(() => { setOprationStatusText(ResourceCulture.GetString("lbl_down_ir2device")); }));
 
                         //发送红外数据到设备
                         LogWrite.Add_log_common("测试给设备发送编码数据");
                         List<Commandtable> commandtable = new test_program_for_Falcon.BLL.Commandtable().GetList(IRProjectConfigHelper);
-                        IOrderedEnumerable<Commandtable> commandtableList = commandtable.Where(d => d.Number > 0 && d.Number <= 300).OrderBy(d => d.Number);
+                        IOrderedEnumerable<Commandtable> commandtableList = commandtable.Where(d => d.Number > 0 && d.Number <= test_program_for_Falcon.ETS_IR.Config.IR_MaxCount).OrderBy(d => d.Number);
 
                         //增加红外使能状态
                         initSendEnableStateMethod(nPhsyAddr);
@@ -1524,13 +1524,13 @@ namespace Knx.Sdk.Demos.DcaApp.View
                                 // irdata row width). Element index is 1-based: Number 1 → 1,
                                 // Number 2 → 24, Number 3 → 47. Above 178 the numbering restarts
                                 // by subtracting IR_Area1MaxCount.
-                                if (item.Number > 178)
+                                if (item.Number > test_program_for_Falcon.ETS_IR.Config.IR_Area1MaxCount)
                                 {
-                                    PropWrite.index = Convert.ToInt16((item.Number - 1 - test_program_for_Falcon.ETS_IR.Config.IR_Area1MaxCount) * 23 + 1);
+                                    PropWrite.index = Convert.ToInt16((item.Number - 1 - test_program_for_Falcon.ETS_IR.Config.IR_Area1MaxCount) * numberOfElements + 1);
                                 }
                                 else
                                 {
-                                    PropWrite.index = Convert.ToInt16((item.Number - 1) * 23 + 1);
+                                    PropWrite.index = Convert.ToInt16((item.Number - 1) * numberOfElements + 1);
                                 }
 
                                 PropWrite.numberOfElements = numberOfElements;//红外码长度占数位
