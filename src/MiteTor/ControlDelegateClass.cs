@@ -138,8 +138,8 @@ namespace MiteTor
                     Button button = type as Button;
                     if (button.InvokeRequired)           //如果调用控件的线程和创建创建控件的线程不是同一个则为True，
                     {
-                        GetValue valueIamge = new GetValue(SetImage);
-                        button.Invoke(valueIamge, new object[] { type, value });
+                        GetValue imageValue = new GetValue(SetImage);
+                        button.Invoke(imageValue, new object[] { type, value });
                     }
                     else
                     {

@@ -125,7 +125,7 @@ namespace test_program_for_Falcon
             IsOPOK = false;
             timer1.Enabled = true;
             timer1.Start();
-            thread_Op = new Thread(emportIRCode);
+            thread_Op = new Thread(ExportIRCode);
             thread_Op.SetApartmentState(ApartmentState.STA);
             thread_Op.Priority = ThreadPriority.Normal;
             thread_Op.Start();
@@ -612,7 +612,7 @@ namespace test_program_for_Falcon
         }
 
 
-        private void emportIRCode()
+        private void ExportIRCode()
         {
             try
             {
@@ -620,8 +620,8 @@ namespace test_program_for_Falcon
                 List<ElectronicEquipmenttable> eetableList = null;
                 List<Commandtable> ctableList = null;
 
-                int eeloop = 0;
-                int proessloop = 0;
+                int codeCount = 0;
+                int progressLoop = 0;
 
                 // The node is either a list of appliances, which exports every appliance and code
                 // of the project, or a single appliance, which exports only that appliance and its
@@ -649,14 +649,14 @@ namespace test_program_for_Falcon
 
                 if (eetableList != null)
                 {
-                    eeloop = 0;
+                    codeCount = 0;
                     if (ctableList != null)
                     {
-                        eeloop = ctableList.Count;
+                        codeCount = ctableList.Count;
                     }
                     // One bar covers both passes: with 2 appliances and 10 codes the maximum is
-                    // 12, and proessloop reaches 12 after the last code.
-                    SetProgressBar1Maximum(eetableList.Count + eeloop);
+                    // 12, and progressLoop reaches 12 after the last code.
+                    SetProgressBar1Maximum(eetableList.Count + codeCount);
                     foreach (var electronicEquipmenttable in eetableList)
                     {
                         string showText = string.Empty;
@@ -664,7 +664,7 @@ namespace test_program_for_Falcon
                         showText = string.Format(ResourceCulture.GetString("message_Export_Appliances"), eeName);
                         SetStatusText(showText);
                         _OutIRProjectConfigHelper.FileObj.ElectronicEquipmenttableList.Add(electronicEquipmenttable);
-                        SetProgressBar1Value(proessloop = proessloop + 1);
+                        SetProgressBar1Value(progressLoop = progressLoop + 1);
                     }
 
 
@@ -680,7 +680,7 @@ namespace test_program_for_Falcon
                             // instance read from this project.
                             var newCtable = (Commandtable) commandtable.Clone();
                             _OutIRProjectConfigHelper.FileObj.CommandtableList.Add(newCtable);
-                            SetProgressBar1Value(proessloop = proessloop + 1);
+                            SetProgressBar1Value(progressLoop = progressLoop + 1);
                         }
                     }
                 }
@@ -694,7 +694,7 @@ namespace test_program_for_Falcon
                 (Exception ex)
             {
                 IsOPOK = true;
-                LogWrite.Add_log_unusual("EmportIRCode():" + ex);
+                LogWrite.Add_log_unusual("ExportIRCode():" + ex);
             }
         }
 

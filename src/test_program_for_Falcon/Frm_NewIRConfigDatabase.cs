@@ -65,7 +65,7 @@ namespace test_program_for_Falcon
 
                 // This text is only shown to the user. The characters actually rejected are those
                 // in the pattern below, which also includes '!'.
-                string html = "\\ / : * ? < > |";
+                string forbiddenCharacters = "\\ / : * ? < > |";
 
                 string Specialcharacters = @"[?:*\\/<>|!]";
                 databaseName = this.DatabaseName_textBox.Text.Trim();
@@ -74,7 +74,7 @@ namespace test_program_for_Falcon
 
                 if (!StringManipulationClass.DatabaseName_StringTest(databaseName, Specialcharacters))
                 {
-                    string strlimit = string.Format(ResourceCulture.GetString("message_filename_cont_contain_following_character"), html);
+                    string strlimit = string.Format(ResourceCulture.GetString("message_filename_cont_contain_following_character"), forbiddenCharacters);
                     CYMessageBox.Show(strlimit, ResourceCulture.GetString("lbl_Message"), CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
                     return;
                 }
@@ -106,8 +106,8 @@ namespace test_program_for_Falcon
                 {
                     // The full path is built here only to show the clashing file in the message.
                     FullPath = Path + "\\" + databaseName + ".IRPrj";
-                    string path = string.Format(ResourceCulture.GetString("message_file_exist_rename"), FullPath);
-                    CYMessageBox.Show(path, ResourceCulture.GetString("lbl_Message"), CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Stop);
+                    string msg = string.Format(ResourceCulture.GetString("message_file_exist_rename"), FullPath);
+                    CYMessageBox.Show(msg, ResourceCulture.GetString("lbl_Message"), CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Stop);
                     return;
                 }
 

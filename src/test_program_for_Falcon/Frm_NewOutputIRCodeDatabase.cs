@@ -59,7 +59,7 @@ namespace test_program_for_Falcon
                 // The path is not trimmed here, unlike the file name, so spaces typed around it
                 // take part in the existence check.
                 string Path = txtPath.Text;
-                string html = "\\ / : * ? < > |";
+                string forbiddenCharacters = "\\ / : * ? < > |";
 
                 string Specialcharacters = @"[?:*\\/<>|!]";
                 databaseName = this.DatabaseName_textBox.Text.Trim();
@@ -68,7 +68,7 @@ namespace test_program_for_Falcon
 
                 if (!StringManipulationClass.DatabaseName_StringTest(databaseName, Specialcharacters))
                 {
-                    string strlimit = string.Format(ResourceCulture.GetString("message_filename_cont_contain_following_character"), html);
+                    string strlimit = string.Format(ResourceCulture.GetString("message_filename_cont_contain_following_character"), forbiddenCharacters);
                     MessageBoxClass.Show(strlimit);
                     return;
                 }
@@ -98,8 +98,8 @@ namespace test_program_for_Falcon
                 {
                     FullPath = Path + "\\" + databaseName + ".IRCode3";
 
-                    string filePath = string.Format(ResourceCulture.GetString("message_File_already_exists"), FullPath);
-                    CYMessageBox.Show(filePath, ResourceCulture.GetString("lbl_Message"),CYMessageBox.CYButtons.OK,CYMessageBox.CYIcon.Stop);
+                    string msg = string.Format(ResourceCulture.GetString("message_File_already_exists"), FullPath);
+                    CYMessageBox.Show(msg, ResourceCulture.GetString("lbl_Message"),CYMessageBox.CYButtons.OK,CYMessageBox.CYIcon.Stop);
                     return;
                 }
                 FullPath = Path + "\\" + databaseName + ".IRCode3";

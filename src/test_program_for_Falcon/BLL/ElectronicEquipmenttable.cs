@@ -172,13 +172,13 @@ namespace test_program_for_Falcon.BLL
         /// <summary>
         /// 删除验证：根据电器删除电器
         /// </summary> 
-        /// <param name="obj123">电器</param>
+        /// <param name="electronicEquipment">电器</param>
         /// <returns></returns>   
-        public void Delete(Model.ElectronicEquipmenttable obj123, IRProjectConfigHelper iRProjectConfigHelper)
+        public void Delete(Model.ElectronicEquipmenttable electronicEquipment, IRProjectConfigHelper iRProjectConfigHelper)
         {
            // Lookup is by name, not ID, of the stored record itself, so a clone from the Get
            // methods can be passed in.
-           Model.ElectronicEquipmenttable modifyEEModel= iRProjectConfigHelper.ElectronicEquipmenttableList.Where(d => d.ElectronicEquipment.Equals(obj123.ElectronicEquipment)).FirstOrDefault();
+           Model.ElectronicEquipmenttable modifyEEModel= iRProjectConfigHelper.ElectronicEquipmenttableList.Where(d => d.ElectronicEquipment.Equals(electronicEquipment.ElectronicEquipment)).FirstOrDefault();
             if (modifyEEModel != null)
             {
                 iRProjectConfigHelper.ElectronicEquipmenttableList.Remove(modifyEEModel);

@@ -273,8 +273,8 @@ namespace Knx.Sdk.Demos.DcaApp
                 LogWrite.LogBasePath = BaseDir + @"\";
                 Confige.BaseDirectory = BaseDir + @"\";
 
-                test_program_for_Falcon.BLL.Language lbll = new test_program_for_Falcon.BLL.Language();
-                string analyseLanguage = lbll.ReadLanguage();//返回CH或EN
+                test_program_for_Falcon.BLL.Language languageBll = new test_program_for_Falcon.BLL.Language();
+                string analyseLanguage = languageBll.ReadLanguage();//返回CH或EN
                 // Language_flag follows the language just read, which then replaces the stored one.
                 if (analyseLanguage == "CH")
                 {

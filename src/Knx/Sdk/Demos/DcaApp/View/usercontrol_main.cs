@@ -493,13 +493,13 @@ namespace Knx.Sdk.Demos.DcaApp.View
                 {
                     return;
                 }
-                setOprationStatusText(ResourceCulture.GetString("lbl_Import_IR_code"));
+                setOperationStatusText(ResourceCulture.GetString("lbl_Import_IR_code"));
 
                 Frm_ImportExportProgress imIrProStep = new Frm_ImportExportProgress(FrmInmportIRCode.InIRProjectConfigHelper);
                 imIrProStep.Text = ResourceCulture.GetString("lbl_Import_IR_code");
                 imIrProStep.ShowDialog();
 
-                setOprationStatusText(ResourceCulture.GetString("lbl_ready"));
+                setOperationStatusText(ResourceCulture.GetString("lbl_ready"));
 
 
                 TreeView_IREE_Reflush_Click(null, null);
@@ -529,11 +529,11 @@ namespace Knx.Sdk.Demos.DcaApp.View
                 {
                     return;
                 }
-                setOprationStatusText(ResourceCulture.GetString("msg_Export_IR"));
+                setOperationStatusText(ResourceCulture.GetString("msg_Export_IR"));
                 Frm_ImportExportProgress imIrProStep = new Frm_ImportExportProgress(EECurrentNode.Tag, Frm_NewOutputIRCodeDatabase.OutIRProjectConfigHelper);
                 imIrProStep.Text = ResourceCulture.GetString("msg_Export_IR");
                 imIrProStep.ShowDialog();
-                setOprationStatusText(ResourceCulture.GetString("lbl_ready"));
+                setOperationStatusText(ResourceCulture.GetString("lbl_ready"));
             }
             catch (Exception ex)
             {
@@ -541,7 +541,7 @@ namespace Knx.Sdk.Demos.DcaApp.View
             }
         }
 
-        private void setOprationStatusText(string v)
+        private void setOperationStatusText(string v)
         {
             lbl_state.Content = v;
         }
@@ -591,7 +591,7 @@ namespace Knx.Sdk.Demos.DcaApp.View
                             RefreshIREETree();
                             RefreshApplianceslist(CurrentEEName, "");
                             List<Commandtable> EEcommandtableList = new test_program_for_Falcon.BLL.Commandtable().GetList(IRProjectConfigHelper);
-                            bingdDgvIRCodeList(EEcommandtableList);
+                            bindDgvIRCodeList(EEcommandtableList);
                         }
                     }
                 }
@@ -797,7 +797,7 @@ namespace Knx.Sdk.Demos.DcaApp.View
                     commandtableList = commandtableList.Where(d => d.ElectronicEquipment.Equals(eeName) && d.function.Equals(functionName)).ToList();
                 }
 
-                bingdDgvIRCodeList(commandtableList);
+                bindDgvIRCodeList(commandtableList);
                
             }
             catch (Exception ex)
@@ -809,9 +809,9 @@ namespace Knx.Sdk.Demos.DcaApp.View
         /// Column 0 must stay the ID: the grid handlers read ItemArray[0] and look it up in the
         /// list kept in Tag.
         /// </summary>
-        private void bingdDgvIRCodeList(List<Commandtable> commandtables)
+        private void bindDgvIRCodeList(List<Commandtable> commandtables)
         {
-            double times;//频率方法
+            double frequency;//频率方法
             DataTable table = new DataTable();
             table.Columns.Add("ID", typeof(string));//0ID
             table.Columns.Add("ElectronicEquipment", typeof(string));//1电器名
@@ -828,14 +828,14 @@ namespace Knx.Sdk.Demos.DcaApp.View
                 row["ElectronicEquipment"] = v.ElectronicEquipment;
                 // The stored frequency is scaled, inverted and divided by 1000 to get the kHz
                 // figure shown in the grid; a zero frequency gives infinity here.
-                times = double.Parse(v.frequency.ToString());
+                frequency = double.Parse(v.frequency.ToString());
                 // Example: a stored frequency of 98 gives 98 × 0.0000002712673611 ≈ 0.00002658,
                 // its reciprocal ≈ 37616, divided by 1000 ≈ 37.62, shown as "37.62KHZ".
-                times = times * 0.0000002712673611111111;
-                times = 1 / times;
-                times = times / 1000;
+                frequency = frequency * 0.0000002712673611111111;
+                frequency = 1 / frequency;
+                frequency = frequency / 1000;
 
-                row["frequency"] = (times.ToString("#0.00") + "KHZ");
+                row["frequency"] = (frequency.ToString("#0.00") + "KHZ");
                 row["pulsecount"] = v.pulsecount;
                 row["Number"] = v.Number.ToString();
                 row["BtnActionStr"] = ResourceCulture.GetString("btn_Test");
@@ -1058,7 +1058,7 @@ namespace Knx.Sdk.Demos.DcaApp.View
                         temp.Row.ItemArray[1] = commandtable.EEID;
                         temp.Row.ItemArray[2] = commandtable.ElectronicEquipment;
 
-                        bingdDgvIRCodeList(commandtableList);
+                        bindDgvIRCodeList(commandtableList);
 
                         RefreshIREETree();
                     }
@@ -1154,7 +1154,7 @@ namespace Knx.Sdk.Demos.DcaApp.View
               
             }
 
-            memuItem_language.Header = ResourceCulture.GetString("LanguageToolStripMenuItem.Text");
+            menuItem_language.Header = ResourceCulture.GetString("LanguageToolStripMenuItem.Text");
             image_NewIRDataBase.ToolTip = ResourceCulture.GetString("NewFiletoolStripDropDownButton.ToolTipText");
 
 
@@ -1193,7 +1193,7 @@ namespace Knx.Sdk.Demos.DcaApp.View
 
 
             //菜单：
-            memuItem_language.Header = ResourceCulture.GetString("LanguageToolStripMenuItem.Text");
+            menuItem_language.Header = ResourceCulture.GetString("LanguageToolStripMenuItem.Text");
             menuItem_language_CN.Header = ResourceCulture.GetString("lbl_Chinese");
             menuItem_language_EN.Header = ResourceCulture.GetString("EnglishToolStripMenuItem.Text");
             menuItem_language_DE.Header = ResourceCulture.GetString("lbl_German");
@@ -1209,7 +1209,7 @@ namespace Knx.Sdk.Demos.DcaApp.View
         /// selected device. Otherwise the text must contain a dot and parse as an
         /// IndividualAddress.
         /// </summary>
-        private bool checkdevicdAddr(string addr)
+        private bool checkDeviceAddr(string addr)
         {
       
             if (DcaAppMain.Instance != null)//如果是在ETS中运行
@@ -1308,7 +1308,7 @@ namespace Knx.Sdk.Demos.DcaApp.View
             try
             {
                
-                if (!checkdevicdAddr(txt_deviceAddr.Text)) {
+                if (!checkDeviceAddr(txt_deviceAddr.Text)) {
                     txt_deviceAddr.Focus();
                     return;
                 }
@@ -1432,7 +1432,7 @@ namespace Knx.Sdk.Demos.DcaApp.View
                         // One 184-byte row per code number (row = Number - 1); rows for unused
                         // numbers stay zero and still get a CRC.
                         byte[,] irdata = new byte[test_program_for_Falcon.ETS_IR.Config.IR_MaxCount, test_program_for_Falcon.ETS_IR.Config.IR_Frame_Len];//记录CRC校验数据
-                        this.Dispatcher.Invoke(new Action(() => { setOprationStatusText(ResourceCulture.GetString("lbl_down_ir2device")); }));
+                        this.Dispatcher.Invoke(new Action(() => { setOperationStatusText(ResourceCulture.GetString("lbl_down_ir2device")); }));
 
                         //发送红外数据到设备
                         LogWrite.Add_log_common("测试给设备发送编码数据");
@@ -1654,7 +1654,7 @@ namespace Knx.Sdk.Demos.DcaApp.View
                         try
                         {
                             finishSendEnableStateMethod(nPhsyAddr, commandtableList);
-                            this.Dispatcher.Invoke(new Action(() => { setOprationStatusText(ResourceCulture.GetString("lbl_down_ir2device_success")); }));
+                            this.Dispatcher.Invoke(new Action(() => { setOperationStatusText(ResourceCulture.GetString("lbl_down_ir2device_success")); }));
 
                             if (!cancelflag)
                             {
@@ -1683,7 +1683,7 @@ namespace Knx.Sdk.Demos.DcaApp.View
             }
             catch (Exception ex)
             {
-                setOprationStatusText(ResourceCulture.GetString("lbl_down_ir2device_fail"));
+                setOperationStatusText(ResourceCulture.GetString("lbl_down_ir2device_fail"));
                 LogWrite.Add_log_unusual(ex.Message + ex.ToString());
             }
 
@@ -1778,7 +1778,7 @@ namespace Knx.Sdk.Demos.DcaApp.View
             this.Dispatcher.Invoke(new Action(() =>
             {
                 String msg = ResourceCulture.GetString("message_Download_failed") + "\r\n" + ResourceCulture.GetString("message_ir_error2");
-                setOprationStatusText(ResourceCulture.GetString("lbl_down_ir2device_fail"));
+                setOperationStatusText(ResourceCulture.GetString("lbl_down_ir2device_fail"));
                 CYMessageBox.Show(msg, ResourceCulture.GetString("lbl_Message"), CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Warning);
             }));
            
@@ -1789,7 +1789,7 @@ namespace Knx.Sdk.Demos.DcaApp.View
             this.Dispatcher.Invoke(new Action(() =>
             {
                  
-                setOprationStatusText(ResourceCulture.GetString("lbl_down_ir2device_fail"));
+                setOperationStatusText(ResourceCulture.GetString("lbl_down_ir2device_fail"));
                 CYMessageBox.Show(ResourceCulture.GetString("message_Download_failed") + "\r\n" + name + " " + ResourceCulture.GetString("message_ir_notsuport"), ResourceCulture.GetString("lbl_Message"), CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Warning);
             }));
 
@@ -1830,15 +1830,15 @@ namespace Knx.Sdk.Demos.DcaApp.View
         /// <param name="e"></param>
         private void tvw_Electrical_MouseRightButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
-            TreeView msg_Tr = sender as TreeView;
+            TreeView treeView = sender as TreeView;
             // With no selected node the context menu is hidden.
-            if (msg_Tr.SelectedItem == null)
+            if (treeView.SelectedItem == null)
             {
-                msg_Tr.ContextMenu.Visibility = Visibility.Hidden;
+                treeView.ContextMenu.Visibility = Visibility.Hidden;
             }
             else
             {
-                msg_Tr.ContextMenu.Visibility = Visibility.Visible;
+                treeView.ContextMenu.Visibility = Visibility.Visible;
             }
         }
         /// <summary>
@@ -1899,7 +1899,7 @@ namespace Knx.Sdk.Demos.DcaApp.View
             if (e.Column.DisplayIndex == 1 || e.Column.DisplayIndex == 2 || e.Column.DisplayIndex == 5)
             {
                 {
-                    string msg = ((TextBox)e.EditingElement).Text;
+                    string editedText = ((TextBox)e.EditingElement).Text;
                     DataGrid dataGrid = sender as DataGrid;
                     if (dataGrid == null) return;
 
@@ -1924,15 +1924,15 @@ namespace Knx.Sdk.Demos.DcaApp.View
 
                     if (e.Column.DisplayIndex == 1)
                     {
-                        EEName = msg;
+                        EEName = editedText;
                     }
                     else if (e.Column.DisplayIndex == 2)
                     {
-                        EEfunction = msg;
+                        EEfunction = editedText;
                     }
                     else if (e.Column.DisplayIndex ==5)
                     {
-                        Number =msg;
+                        Number =editedText;
                     }
                     
                     if(check(EEName, EEfunction, Number, commandtable))
