@@ -63,10 +63,9 @@ namespace test_program_for_Falcon
             int _length = 0;
             try
             {
-                string[] _pathName = new string[100];
                 // Keeps the text after the last backslash, e.g. "C:\proj\ir.json" gives "ir.json".
                 // A path ending in a backslash gives "", and null input also returns "".
-                _pathName = FullPath.Split('\\');
+                string[] _pathName = FullPath.Split('\\');
                 _length = _pathName.Length;
                 return _pathName[_length - 1];
             }

@@ -13,7 +13,6 @@ namespace test_program_for_Falcon
         {
             this.InitializeComponent();
             var softname = Config.softname;
-            var softversion = Config.softversion;
             this.Title = softname;
             this.userControl_Main.OpenIRFileEvent += UserControl_Main_OpenIRFileEvent;
             // New and open both show the file path in the title.
@@ -31,7 +30,6 @@ namespace test_program_for_Falcon
         private void setTitle(string filePath)
         {
             var softname = Config.softname;
-            var softversion = Config.softversion;
             // Example: softname "A" and path "C:\x" give "A        C:\x".
             this.Title = softname + "        " + filePath;
         }

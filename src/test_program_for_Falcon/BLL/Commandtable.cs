@@ -99,8 +99,7 @@ namespace test_program_for_Falcon.BLL
             }
 
             //list按照Number的大小排序
-            List<Model.Commandtable> list2 = returnlist.OrderBy(d => d.Number).ToList();
-            return list2;
+            return returnlist.OrderBy(d => d.Number).ToList();
 
         }
 
@@ -111,8 +110,6 @@ namespace test_program_for_Falcon.BLL
         /// <returns>指定命令序号的命令</returns>  
         public Model.Commandtable GetItemByNumber(int number, IRProjectConfigHelper iRProjectConfigHelper)
         {
-            List<Model.Commandtable> returnlist = new List<Model.Commandtable>();
-
             // If several commands share a Number, only the first stored one is returned. The
             // result is a clone, or null when none matches.
             Model.Commandtable findItem=iRProjectConfigHelper.CommandtableList.Where(d => d.Number == number).FirstOrDefault();
@@ -120,7 +117,7 @@ namespace test_program_for_Falcon.BLL
                 return null;
             else
             {
-                return (Model.Commandtable)findItem.Clone(); ;
+                return (Model.Commandtable)findItem.Clone();
             }
 
         }
@@ -176,9 +173,7 @@ namespace test_program_for_Falcon.BLL
               }
 
             //list按照Number的大小排序
-              List<Model.Commandtable> list2 = returnlist.OrderBy(d => d.Number).ToList();
-
-              return list2;
+              return returnlist.OrderBy(d => d.Number).ToList();
         }
 
 
@@ -198,9 +193,7 @@ namespace test_program_for_Falcon.BLL
             }
 
             //list按照Number的大小排序
-            List<Model.Commandtable> list2 = returnlist.OrderBy(d => d.Number).ToList();
-
-            return list2;
+            return returnlist.OrderBy(d => d.Number).ToList();
         }
 
 
@@ -221,9 +214,7 @@ namespace test_program_for_Falcon.BLL
             }
 
             //list按照Number的大小排序
-            List<Model.Commandtable> list2 = returnlist.OrderBy(d => d.Number).ToList();
-
-            return list2;
+            return returnlist.OrderBy(d => d.Number).ToList();
         }
 
         /// <summary>

@@ -27,9 +27,7 @@ namespace test_program_for_Falcon.BLL
             {
                 returnlist.Add((Model.ElectronicEquipmenttable)item.Clone());
             }
-            List<Model.ElectronicEquipmenttable> list2 = returnlist.OrderBy(d => d.ID).ToList();
-
-            return list2;
+            return returnlist.OrderBy(d => d.ID).ToList();
         }
 
         /// <summary>
@@ -107,8 +105,7 @@ namespace test_program_for_Falcon.BLL
 
                 iRProjectConfigHelper.ElectronicEquipmenttableList.Add(newEE);
 
-                Model.ElectronicEquipmenttable iRElectronicEquipment = newEE;
-                return iRElectronicEquipment;
+                return newEE;
             
         }
 

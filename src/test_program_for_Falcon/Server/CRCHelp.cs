@@ -30,10 +30,6 @@ namespace test_program_for_Falcon.Server
                 }
             }
 
-            string[] s = new string[2];
-            s[1] = Convert.ToString((byte)(reg >> 8 & 0xFF), 16);//取出高8位转换成16进制
-            s[0] = Convert.ToString((byte)(reg & 0xFF), 16);//取出低8位转换成16进制
-
             return reg;
         }
     }

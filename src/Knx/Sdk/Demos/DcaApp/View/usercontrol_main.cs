@@ -121,7 +121,6 @@ namespace Knx.Sdk.Demos.DcaApp.View
                 {
                     txt_deviceAddr.IsEnabled = false;
                 }
-                string TabTitil = test_program_for_Falcon.ETS_IR.Config.softname;
                 if (DcaAppMain.Instance != null)
                 {
                     _btn_OpenCommunity.Visibility = System.Windows.Visibility.Hidden;
@@ -158,7 +157,6 @@ namespace Knx.Sdk.Demos.DcaApp.View
         {
             try
             {
-                object[] obj = null;
                 TreeViewItem ItemEECodeManaged = EECodeManagerNode;
                 List<ElectronicEquipmenttable> electronicEquipmenttableList = new test_program_for_Falcon.BLL.ElectronicEquipmenttable().GetList(IRProjectConfigHelper);
                 if (electronicEquipmenttableList == null) return;
@@ -178,8 +176,6 @@ namespace Knx.Sdk.Demos.DcaApp.View
 
                 CurrentEEName = Frm_NewElectronicEquipment.EEName;
 
-
-                obj = new object[] { CurrentEEName, DateTime.Now, DateTime.Now };
 
                 ElectronicEquipmenttable newelectronicEquipmenttable = new ElectronicEquipmenttable() { ElectronicEquipment = Frm_NewElectronicEquipment.EEName, CreationDate = DateTime.Now, ModificationDate = DateTime.Now };
                 new test_program_for_Falcon.BLL.ElectronicEquipmenttable().InsertMethod(newelectronicEquipmenttable, IRProjectConfigHelper);
@@ -432,7 +428,6 @@ namespace Knx.Sdk.Demos.DcaApp.View
             try
             {
                 TreeViewItem nodeItemItem = tvw_Electrical.SelectedItem as TreeViewItem;
-                List<ElectronicEquipmenttable> ElectronicEquipmenttableList = nodeItemItem.Tag as List<ElectronicEquipmenttable>;
 
                 ElectronicEquipmenttable electronicEquipmenttable_IR = nodeItemItem.Tag as ElectronicEquipmenttable;
                 Commandtable electronicEquipmentCommanttable_IR = nodeItemItem.Tag as Commandtable;
@@ -828,7 +823,7 @@ namespace Knx.Sdk.Demos.DcaApp.View
                 row["ElectronicEquipment"] = v.ElectronicEquipment;
                 // The stored frequency is scaled, inverted and divided by 1000 to get the kHz
                 // figure shown in the grid; a zero frequency gives infinity here.
-                frequency = double.Parse(v.frequency.ToString());
+                frequency = v.frequency;
                 // Example: a stored frequency of 98 gives 98 × 0.0000002712673611 ≈ 0.00002658,
                 // its reciprocal ≈ 37616, divided by 1000 ≈ 37.62, shown as "37.62KHZ".
                 frequency = frequency * 0.0000002712673611111111;
@@ -1466,7 +1461,7 @@ namespace Knx.Sdk.Demos.DcaApp.View
                                 int i = 0;
                                 data1[i++] = Convert.ToByte(item.frequency);  // 0 byte
 
-                                int CommpressAvaildLen = Convert.ToInt32(item.CommpressAvaildLen);//压缩有效长度
+                                int CommpressAvaildLen = item.CommpressAvaildLen;//压缩有效长度
                                 byte ByteInfo = 0x00;//存放压缩有效长度的高位
                                 //当长度不小于256的时候，byte1 的bit1置1
                                 if (CommpressAvaildLen >= 256)
