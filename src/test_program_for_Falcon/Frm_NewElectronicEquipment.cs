@@ -19,7 +19,6 @@ namespace test_program_for_Falcon
 
         public Frm_NewElectronicEquipment()
         {
-            System.Globalization.CultureInfo modelCul = new System.Globalization.CultureInfo("");
             InitializeComponent();
             // KeyPreview lets the form see Enter and Escape before the focused text box, so they
             // act as OK and Cancel.

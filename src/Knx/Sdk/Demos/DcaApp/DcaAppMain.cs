@@ -234,7 +234,7 @@ namespace Knx.Sdk.Demos.DcaApp
         }
         #endregion
 
-        #region unremarkable
+        #region Write access
         /// <summary>
         /// Writes every given device's Comment back unchanged, so the host checks write access
         /// without losing the user's comment.
